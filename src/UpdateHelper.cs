@@ -15,7 +15,7 @@ namespace GKCountdown {
         public async static Task<bool> CheckUpdateAvailable() {
             try {
                 // Create a new instance of WebClient
-                WebClient client = new WebClient();
+                using WebClient client = new WebClient();
 
                 string newVersionStr = await client.DownloadStringTaskAsync(new Uri(VERSION_URL));
 
@@ -48,7 +48,7 @@ namespace GKCountdown {
 
         public async static Task<bool> TryDownloadUpdater() {
             try {
-                WebClient client = new WebClient();
+                using WebClient client = new WebClient();
                 await client.DownloadFileTaskAsync(new Uri(UPDATER_URL), "GKCDUpdater.exe");
 
                 return CheckUpdaterExists();

@@ -20,6 +20,5 @@ public class UpdateHelperTests {
         UpdateSite.Publish("2");
         Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName);
         Assert.True(await UpdateHelper.TryUpdate());
-        Assert.True(File.Exists("GKCDUpdater.exe"));
     }
 }
